@@ -2,14 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
-using Serenity.Services;
-using SunnyUI;
-using Z.ExtensionMethods;
 using AngleSharp;
+using ClosedXML.Excel;
 using Microsoft.Web.WebView2.WinForms;
 using Microsoft.Web.WebView2.Core;
-using Microsoft.Web.WebView2.DevToolsProtocolExtension;
+using Newtonsoft.Json;
 
 namespace Obsalin
 {
@@ -173,6 +174,132 @@ namespace Obsalin
             Results = results;
             Logs = logs;
             LastUpdate = DateTime.UtcNow;
+        }
+
+        [JsonIgnore]
+        public Account Account { set; get; }
+
+        public string GuIdCode { set; get; } = Guid.NewGuid().ToString("N");
+
+        [JsonIgnore]
+        public bool ScraperIsValid { set; get; }
+
+        /// <summary>The scraper was set up once this start (ScraperIsValid).</summary>
+        [JsonIgnore]
+        public bool IsValid => ScraperIsValid;
+
+        public bool IsLogin { set; get; }
+
+        public DateTime LoginDate { set; get; }
+
+        public string MyNoBoxlstId { set; get; }
+
+        /// <summary>What "other options" does: 1 continue from a page, 2 take results from a file, else restart.</summary>
+        public int Options { set; get; } = 1;
+
+        public int PageNumber { set; get; }
+
+        public long FromPage { set; get; } = 1;
+
+        public Dictionary<string, object> Settings { set; get; } = new Dictionary<string, object>();
+
+        /// <summary>The results the server has not taken yet.</summary>
+        [JsonIgnore]
+        public List<Lead> Data => Results.Where(x => x.Progres < 2).ToList();
+
+        [JsonIgnore]
+        public string PathSession => AppDir(">session*" + Account.Id);
+
+        /// <summary>A folder under the sessions folder: "&gt;a*b" is a/b.</summary>
+        public string AppDir(string name)
+        {
+            return App.PathSessions + name.TrimStart('>').Replace('*', Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+        }
+
+        public T GetSetting<T>(string key)
+        {
+            return Settings.TryGetValue(key, out var value) ? (T)Convert.ChangeType(value, typeof(T)) : default(T);
+        }
+
+        public void SetSetting(string key, object value)
+        {
+            Settings[key] = value;
+        }
+
+        public Task Update(bool isProcessing)
+        {
+            IsProcessing = isProcessing;
+            LastUpdate = DateTime.UtcNow;
+            return UpdateToDb();
+        }
+
+        /// <summary>Writes the session to PathSession; index.txt holds "=" while a run is unfinished.</summary>
+        public Task UpdateToDb()
+        {
+            lock (this)
+            {
+                FileHelper.WriteAllText(PathSession + "session.json", JsonConvert.SerializeObject(this));
+                FileHelper.WriteAllText(PathSession + "index.txt", IsProcessing ? "=" : "");
+            }
+            return Task.CompletedTask;
+        }
+
+        /// <summary>Reads the saved session back into this one; its lists stay the same objects.</summary>
+        public Task Reload()
+        {
+            var json = FileHelper.ReadAllText(PathSession + "session.json");
+            if (json != "")
+            {
+                lock (this)
+                {
+                    Targets.Clear();
+                    Results.Clear();
+                    Logs.Clear();
+                    ListIds.Clear();
+                    ListIdsStr.Clear();
+                    JsonConvert.PopulateObject(json, this);
+                }
+            }
+            return Task.CompletedTask;
+        }
+
+        /// <summary>Asks the page to continue from; -1 when the user cancels.</summary>
+        public Task<int> AskToUpdatePage(bool isLastSessionNotCompleted)
+        {
+            var page = new NumericUpDown { Minimum = 1, Maximum = 100000, Value = Math.Max(1, isLastSessionNotCompleted ? Page : PageNumber), Dock = DockStyle.Top };
+            var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
+            using (var form = new Form { Text = "Page", Width = 240, Height = 120, AcceptButton = ok, StartPosition = FormStartPosition.CenterParent })
+            {
+                form.Controls.Add(page);
+                form.Controls.Add(ok);
+                return Task.FromResult(form.ShowDialog() == DialogResult.OK ? (int)page.Value : -1);
+            }
+        }
+
+        /// <summary>Takes the results from an Excel file the user picks (columns named as the Lead's fields).</summary>
+        public Task InitializeFromCustomResultFile()
+        {
+            using (var dialog = new OpenFileDialog { Filter = "Excel (*.xlsx)|*.xlsx" })
+            {
+                if (dialog.ShowDialog() != DialogResult.OK)
+                    return Task.CompletedTask;
+                using (var book = new XLWorkbook(dialog.FileName))
+                {
+                    var rows = book.Worksheet(1).RowsUsed().ToList();
+                    var columns = rows[0].CellsUsed().Select(c => typeof(Lead).GetProperty(c.GetString())).ToList();
+                    foreach (var row in rows.Skip(1))
+                    {
+                        var lead = new Lead();
+                        for (var i = 0; i < columns.Count; i++)
+                        {
+                            if (columns[i]?.PropertyType == typeof(string))
+                                columns[i].SetValue(lead, row.Cell(i + 1).GetString());
+                        }
+                        Results.Add(lead);
+                    }
+                }
+            }
+            return UpdateToDb();
         }
     }
 }

@@ -13,7 +13,7 @@ namespace Obsalin
             if (IsLastSessionNotCompleted)
             {
                 IsLastSessionNotCompleted = false;
-                string cap = BaseConfig<CT>.Current.SessionNotCompleted.Replace("", ToolName);
+                string cap = BaseConfig<CT>.Current.SessionNotCompleted;
                 if (ShowAskDialog("", cap, UIStyle.Orange, true))
                 {
                     BtnContinue.Visible = true;

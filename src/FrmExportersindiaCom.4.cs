@@ -5,24 +5,20 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Microsoft.Web.WebView2.DevToolsProtocolExtension;
 using Microsoft.Web.WebView2.WinForms;
 using Newtonsoft.Json;
 using WebView2.DevTools.Dom;
 using Mapster;
 using Obsalin.Helpers;
 using AngleSharp.Dom;
-using Obsalin.Interfaces;
 using System.Text.RegularExpressions;
 
 namespace Obsalin
 {
-    [ClassInterface(ClassInterfaceType.AutoDual)]
-    [ComVisible(true)]
     public partial class FrmExportersindiaCom : FrmWithCallBack
     {
 
-        public async void RunProseccing()
+        public async Task RunProseccing()
         {
             var lastProses = 0;
 
@@ -242,7 +238,7 @@ namespace Obsalin
 
                 lastProses = 25;
                 this.Browser.WebView.CoreWebView2.Navigate(strTempURLClosing);
-                var strTempResult = Sunny.UI.BaseConfig<CT>.Current.Completed.Replace("", this.ToolName);
+                var strTempResult = Sunny.UI.BaseConfig<CT>.Current.Completed;
                 this.AddLog(strTempResult, "ⵌ\u2D6Bⵣ\u2D6A", true);
                 this.ShowSuccessDialog(strTempResult, false);
             }

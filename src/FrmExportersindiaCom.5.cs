@@ -10,7 +10,8 @@ using System.Net;
 using System.Runtime.InteropServices;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Z;
+using Cysharp.Threading.Tasks;
+using Sunny.UI;
 using static SqlService.Js;
 
 namespace Obsalin
@@ -18,12 +19,11 @@ namespace Obsalin
     /// <summary>
     /// https://exportersindia.com/name-location-respond.php?&cond=&p=10
     /// </summary>
-    [ComVisible(true)]
-    [ClassInterface(ClassInterfaceType.AutoDual)]
     public partial class FrmExportersindiaCom : FrmWithCallBack
     {
-        private async void AddLog(string message, string Type, bool Color)
+        private async void AddLog(string message, string Type = "", bool Color = false)
         {
+            Log?.AddData(new Log(message, Type, Color));
         }
         private void BtnFind_Click(object sender, EventArgs e)
         {
@@ -100,7 +100,7 @@ namespace Obsalin
                 using (var repo = new Wbsetting_Repository())
                     lastModuel = (await repo.RetrieveAsync(x => x.ProjectName == ConstantNames.Project && x.Website == this.Name)).FirstOrDefault();
                 var Cattt1 = lastModuel.CatDT.Select((x) => x.ToString()).ToArray();
-                var Nameeee = lastModuel.TitleDT.Select((x) => x.ToString()).ToArray();
+                var Nameeee = lastModuel.TitleDT.Split('|').Select((x) => x.ToString()).ToArray();
                 var LocationT = SettingHelper.GetKeyword(this.Name, FrmMain.FrmSetting.cmbLocation.Text).Select((x) => x.ToString()).ToArray();
                 for (; FrmMain.FrmSetting.cmbLocation.Text == "India" ? SaveLimit < Cattt1.Length * Nameeee.Length : SaveLimit < Cattt1.Length * Nameeee.Length * LocationT.Length; SaveLimit++)
                 {
@@ -253,7 +253,7 @@ namespace Obsalin
                                                     DELeadDt.Add(LeadDT1);
                                                     Application.DoEvents();
                                                     SaveCounter++;
-                                                    CreateLog($"Record No ={ProductNo} {TextValue}", "Thank you for Waiting Counter =" + SaveCounter.ToString(), true);
+                                                    AddLog($"Record No ={ProductNo} {TextValue}", "Thank you for Waiting Counter =" + SaveCounter.ToString(), true);
                                                     Lead.Put(this.Name,"Heading:" + Heading + " Lead Obj Count =" + x, DELeadDt);
                                                     SaveLimit = 0;
                                                 }
@@ -280,7 +280,7 @@ namespace Obsalin
                                                         }
                                                     }
 
-                                                    CreateLog($"Record No ={ProductNo} {TextValue}", "Already added - Keyword" + LastQuery, false);
+                                                    AddLog($"Record No ={ProductNo} {TextValue}", "Already added - Keyword" + LastQuery, false);
                                                 }
                                             }
                                         }
@@ -326,7 +326,7 @@ namespace Obsalin
 
                         if (Nameeee.Length == 0)
                         {
-                            Nameeee = lastModuel.TitleDT.Select((x) => x.ToString()).ToArray();
+                            Nameeee = lastModuel.TitleDT.Split('|').Select((x) => x.ToString()).ToArray();
                         }
                         using (var repo = new Wbsetting_Repository())
                         {
@@ -348,7 +348,7 @@ namespace Obsalin
                             break;
                         }
 
-                        CreateLog("ERROR", ex.Message, false);
+                        AddLog("ERROR", ex.Message, false);
                         Hashtable SettingValue = new Hashtable() {
                             { "Location", FrmMain.FrmSetting.cmbLocation.Text.Trim() },
                             { "Category", Cattt1[Cattt1.Length - 1] },
@@ -373,7 +373,7 @@ namespace Obsalin
 
                         if (Nameeee.Length == 0)
                         {
-                            Nameeee = lastModuel.TitleDT.Select((x) => x.ToString()).ToArray();
+                            Nameeee = lastModuel.TitleDT.Split('|').Select((x) => x.ToString()).ToArray();
                         }
                         using (var repo = new Wbsetting_Repository())
                         {

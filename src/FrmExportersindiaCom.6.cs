@@ -2,15 +2,10 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using GoogleSearch;
-using GoogleSearch.Bots;
-using GoogleSearch.Helpers;
 using Microsoft.Web.WebView2.Core;
 using Obsalin;
-using Obsalin.Bots;
+using Obsalin.ExportersindiaCom.Properties;
 using Obsalin.Helpers;
-using ObsalinLib;
-using Serenity.Services;
 using Sunny.UI;
 using WebView2.DevTools.Dom;
 

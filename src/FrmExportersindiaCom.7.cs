@@ -1,4 +1,3 @@
-using Obsalin.Web2.Shared;
 using System;
 using System.Runtime.InteropServices;
 using System.Threading.Tasks;
@@ -6,8 +5,6 @@ using Task = System.Threading.Tasks.Task;
 
 namespace Obsalin
 {
-	[ComVisible(true)]
-	[ClassInterface(ClassInterfaceType.AutoDual)]
 	public partial class FrmExportersindiaCom : FrmWithCallBack
 	{
 		private async void InitAsync()

@@ -8,7 +8,6 @@ using Mapster;
 using Microsoft.CSharp.RuntimeBinder;
 using Microsoft.Web.WebView2.Core;
 using Obsalin.ExportersindiaCom.Properties;
-using Serenity.Extensions;
 using Sunny.UI;
 using WebView2.DevTools.Dom;
 using ES = Obsalin.ExportersindiaCom.Properties.Encryption;
@@ -21,7 +20,7 @@ namespace Obsalin
 {
     public partial class FrmExportersindiaCom : FrmWithCallBack
     {
-        async void BtnProses_Click(object sender, EventArgs e)
+        async Task Event_BtnProses(object sender, UIStyle style)
         {
             int stepRun = 0;
             try

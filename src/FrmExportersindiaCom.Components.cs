@@ -52,6 +52,10 @@ namespace Obsalin
             this.SaveToList = new Sunny.UI.UIComboTreeView();
             this.BtnAddList = new Sunny.UI.UISymbolButton();
             this.BtnRefreshList = new Sunny.UI.UISymbolButton();
+            this.comboBoxAdv1 = new Sunny.UI.UIComboBox();
+            this.uiComboTreeView1 = new Sunny.UI.UIComboTreeView();
+            this.BtnFind = new Sunny.UI.UIButton();
+            this.BtSetting = new Sunny.UI.UIButton();
             this.TabResult = new System.Windows.Forms.TabPage();
             this.TabLogs = new System.Windows.Forms.TabPage();
             this.MnActions = new Sunny.UI.UIContextMenuStrip();
@@ -124,6 +128,10 @@ namespace Obsalin
             this.TabProcess.Controls.Add(this.SaveToList);
             this.TabProcess.Controls.Add(this.BtnAddList);
             this.TabProcess.Controls.Add(this.BtnRefreshList);
+            this.TabProcess.Controls.Add(this.comboBoxAdv1);
+            this.TabProcess.Controls.Add(this.uiComboTreeView1);
+            this.TabProcess.Controls.Add(this.BtnFind);
+            this.TabProcess.Controls.Add(this.BtSetting);
             this.TabProcess.Location = new System.Drawing.Point(0, 34);
             this.TabProcess.Margin = new System.Windows.Forms.Padding(0);
             this.TabProcess.Name = "TabProcess";
@@ -397,6 +405,50 @@ namespace Obsalin
             this.BtnRefreshList.TabIndex = 30;
             this.BtnRefreshList.Click += new System.EventHandler(this.BtnRefreshList_Click);
             // 
+            // comboBoxAdv1
+            // 
+            this.comboBoxAdv1.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F);
+            this.comboBoxAdv1.Location = new System.Drawing.Point(264, 32);
+            this.comboBoxAdv1.Margin = new System.Windows.Forms.Padding(2);
+            this.comboBoxAdv1.Name = "comboBoxAdv1";
+            this.comboBoxAdv1.Size = new System.Drawing.Size(128, 23);
+            this.comboBoxAdv1.Style = Sunny.UI.UIStyle.Custom;
+            this.comboBoxAdv1.TabIndex = 34;
+            // 
+            // uiComboTreeView1
+            // 
+            this.uiComboTreeView1.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F);
+            this.uiComboTreeView1.Location = new System.Drawing.Point(140, 32);
+            this.uiComboTreeView1.Margin = new System.Windows.Forms.Padding(2);
+            this.uiComboTreeView1.Name = "uiComboTreeView1";
+            this.uiComboTreeView1.Size = new System.Drawing.Size(120, 23);
+            this.uiComboTreeView1.Style = Sunny.UI.UIStyle.Custom;
+            this.uiComboTreeView1.TabIndex = 35;
+            // 
+            // BtnFind
+            // 
+            this.BtnFind.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold);
+            this.BtnFind.Location = new System.Drawing.Point(652, 32);
+            this.BtnFind.Margin = new System.Windows.Forms.Padding(2);
+            this.BtnFind.Name = "BtnFind";
+            this.BtnFind.Size = new System.Drawing.Size(60, 20);
+            this.BtnFind.Style = Sunny.UI.UIStyle.Custom;
+            this.BtnFind.TabIndex = 36;
+            this.BtnFind.Text = "Find";
+            this.BtnFind.Click += new System.EventHandler(this.BtnFind_Click);
+            // 
+            // BtSetting
+            // 
+            this.BtSetting.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold);
+            this.BtSetting.Location = new System.Drawing.Point(716, 32);
+            this.BtSetting.Margin = new System.Windows.Forms.Padding(2);
+            this.BtSetting.Name = "BtSetting";
+            this.BtSetting.Size = new System.Drawing.Size(100, 20);
+            this.BtSetting.Style = Sunny.UI.UIStyle.Custom;
+            this.BtSetting.TabIndex = 37;
+            this.BtSetting.Text = "Site Settings";
+            this.BtSetting.Click += new System.EventHandler(this.BtSetting_Click);
+            // 
             // TabResult
             // 
             this.TabResult.BackColor = System.Drawing.Color.White;
@@ -462,6 +514,8 @@ namespace Obsalin
             this.Text = "FrmExportersindiaCom";
             this.TitleHeight = 35;
             this.TitlePanVisible = true;
+            this.Activated += new System.EventHandler(this.FromActivated);
+            this.Load += new System.EventHandler(this.FromActivated);
             this.MainContainer.Panel2.ResumeLayout(false);
             this.MainContainer.ResumeLayout(false);
             this.Tab1.ResumeLayout(false);
@@ -501,6 +555,10 @@ namespace Obsalin
         private Sunny.UI.UIContextMenuStrip MnActions;
         private System.Windows.Forms.ToolStripMenuItem MnClearCache;
         private System.Windows.Forms.ToolStripMenuItem MnTest;
+        private Sunny.UI.UIComboBox comboBoxAdv1;
+        private Sunny.UI.UIComboTreeView uiComboTreeView1;
+        private Sunny.UI.UIButton BtnFind;
+        private Sunny.UI.UIButton BtSetting;
         #endregion
     }
 }

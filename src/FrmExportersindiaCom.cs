@@ -184,9 +184,9 @@ namespace Obsalin
         private async void Category_SelectedIndexChanged(object sender, EventArgs e)
         {
             IsProcessing = true;
-            if (Session.Category != (((UIComboBoxEx)sender).Items as List<ObsalinKeyValue>)[((UIComboBoxEx)sender).SelectedIndex].Value?.Trim())
+            if (Session.Category != (Category.SelectedItem as ObsalinKeyValue)?.Value?.Trim())
             {
-                Session.Category = (((UIComboBoxEx)sender).Items as List<ObsalinKeyValue>)[((UIComboBoxEx)sender).SelectedIndex].Value?.Trim();
+                Session.Category = (Category.SelectedItem as ObsalinKeyValue)?.Value?.Trim();
                 await Session.Update(false);
             }
             IsProcessing = false;
@@ -265,6 +265,7 @@ namespace Obsalin
                     };
                     Session.ScraperIsValid = true;
                     await Session.Reload();
+                    IsLastSessionNotCompleted = FileHelper.ReadAllText(Session.PathSession + "\\index.txt") == "=";
                     if (!ToolCode.StartsWith("#"))
                     {
                         await GetCountNewMessage();
@@ -285,6 +286,8 @@ namespace Obsalin
             try { 
                 Driver = await Browser.GetDriverChromeDevTools();
                 await Browser.Navigate(Browser.Cfg.OpeningUrl);
+                if (BtnContinue.Visible) BtnContinue_Status();
+                if (Session.IsProcessing && !Session.IsStopScroll) await ProsesList();
             }
             catch (Exception ex){
                 AddLog(ex.Message, "ExceptionObsaLin");
@@ -370,6 +373,7 @@ namespace Obsalin
                 Browser.BrowserReady += OnBrowserReady;
                 Browser.DriverInitiated += OnDriverInitiated;
                 Browser.ResponseFiltered += OnResponseFiltered;
+                Browser.SystemCreate += OnSystemCreate;
                 Step = 3;
                 MainContainer.Panel1.Controls.Add(Browser.WebView);
             }
@@ -482,6 +486,27 @@ namespace Obsalin
 
         async public void SaveToMyObsaLin()
         {
+            var leads = Session.Data;
+            if (leads.Count == 0 || Session.ListIds.Count == 0)
+                return;
+            WebXResponse resp = await AxWebXmlHttp.Default.Request(App.UrlHttpPost + "/api/v1/crud/sts/save-mynobox-list-data", new
+            {
+                app_id = App.AppId,
+                company = App.Company.Code,
+                user = Account.Code,
+                webapikey = App.WebApiKey,
+                parent_tool_id = Sunny.UI.BaseConfig<ObsalinConstanta>.Current.ToolId,
+                parent_tool_code = ToolCode,
+                list_ids = Session.ListIds,
+                data = leads.Select(x => new { url = x.Url, name = x.Name, phone = x.Phone, address = x.Address, city = x.City, state = x.State, country = x.Country, website = x.Website, category = x.Category })
+            });
+            if (resp.Ex != null || !resp.Result.HasProperty("data"))
+            {
+                AddLog(Sunny.UI.BaseConfig<CT>.Current.ErrorRequest, resp.Ex ?? resp.Result.GetJsValue("message"));
+                return;
+            }
+            var taken = resp.Result.GetProperty("data").EnumerateArray().Select(x => x.ToString()).ToList();
+            leads.Where(x => taken.Contains(x.Url)).ToList().ForEach(x => x.Progres = 2);
         }
 
         async public System.Threading.Tasks.Task SetDataList(bool CallFromRefresh = false)
@@ -546,6 +571,7 @@ namespace Obsalin
         async public void Start()
         {
             SetupForm(Account, FrmMenu);
+            SetupBrowser();
         }
 
         public void Stop()

@@ -3,7 +3,7 @@ using Obsalin.ExportersindiaCom.Properties;
 
 namespace Obsalin
 {
-    public class DataList
+    public class LeadTarget
     {
         public string Name { get; set; }
         public string Url { get; set; }

@@ -1,0 +1,11 @@
+namespace Obsalin
+{
+    // Parts of IndonetworkUserData that nothing reads.
+    public class IndonetworkUserImages
+    {
+    }
+
+    public class IndonetworkShowroomAddress
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Obsalin
+{
+    public class ObsalinEventArgs : EventArgs
+    {
+        public string Url { get; set; }
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Windows.Forms;
+
+namespace Obsalin
+{
+    /// <summary>The main window's tabs that host the tools.</summary>
+    public static class TabWindowManager
+    {
+        /// <summary>The tab that hosts the tool the crawl runs in.</summary>
+        public static TabPage CrawlTabPage { get; set; }
+
+        public static void CloseTab(TabPage page)
+        {
+            var tabs = page?.Parent as TabControl;
+            if (tabs == null) return;
+            if (tabs.InvokeRequired)
+                tabs.Invoke(new Action(() => tabs.TabPages.Remove(page)));
+            else
+                tabs.TabPages.Remove(page);
+        }
+    }
+}
