@@ -41,6 +41,7 @@ namespace Obsalin
             Browser.Cfg.OpeningUrl = UrlUtama + "?&search_cat=" + GetCategoryId(Category.Text);
             Session.IsProcessing = false;
             await Event_BtnProses(BtnProses, UIStyle);
+            BtnProses.Enabled = true;
             while (Session.IsProcessing || !DetailRun.IsCompleted)
                 await Task.Delay(200);
             StopProcess();

@@ -256,11 +256,11 @@ namespace Obsalin
                 {
                     Closing += delegate (object sender, CancelEventArgs e)
                     {
+                        SaveSession();
                         timerSaveSetting.Stop();
                         timerSaveSetting.Dispose();
                         timerSaveToDb.Stop();
                         timerSaveToDb.Dispose();
-                        SaveSession();
                         Browser.CloseAllBrowser();
                     };
                     Session.ScraperIsValid = true;

@@ -29,15 +29,18 @@ namespace Obsalin
             var menu = new ToolStrip();
             menu.Items.Add(crawl);
             Status.Items.AddRange(new ToolStripItem[] { LblAccount, LblWorking, LblNotif });
+            // The home tab keeps the tab control from being left without tabs when a tool's tab is closed.
+            Tabs.TabPages.Add(new TabPage("Home"));
             Controls.Add(Tabs);
             Controls.Add(menu);
             Controls.Add(Status);
             Load += (sender, e) => OpenTool();
         }
 
-        /// <summary>Opens the tool for the configured account in a new tab and starts it.</summary>
+        /// <summary>Opens the tool for the configured account in its tab (in place of the one before) and starts it.</summary>
         public FrmExportersindiaCom OpenTool()
         {
+            TabWindowManager.CloseTab(TabWindowManager.CrawlTabPage);
             var account = new Account { Code = App.AccountCode, Id = Convert.ToInt32(App.Setting("account_id")) };
             Tool = new FrmExportersindiaCom(account, this) { TopLevel = false, FormBorderStyle = FormBorderStyle.None, Dock = DockStyle.Fill };
             TabWindowManager.CrawlTabPage = new TabPage(App.Setting("tool_name"));

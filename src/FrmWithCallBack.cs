@@ -10,7 +10,7 @@ namespace Obsalin
     /// </summary>
     public abstract class FrmWithCallBack : UIForm
     {
-        protected readonly Button BtnSetting = new Button { Text = "Setting", Width = 70, Height = 24, Anchor = AnchorStyles.Top | AnchorStyles.Right };
+        protected readonly UIButton BtnSetting = new UIButton { Text = "Setting", Width = 70, Height = 24, Anchor = AnchorStyles.Top | AnchorStyles.Right };
 
         protected FrmWithCallBack()
         {

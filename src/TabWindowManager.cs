@@ -13,10 +13,16 @@ namespace Obsalin
         {
             var tabs = page?.Parent as TabControl;
             if (tabs == null) return;
-            if (tabs.InvokeRequired)
-                tabs.Invoke(new Action(() => tabs.TabPages.Remove(page)));
-            else
+            Action close = () =>
+            {
+                // Select the first tab before the page goes: Mono's tab control fails to paint a selection past its end.
+                tabs.SelectedIndex = 0;
                 tabs.TabPages.Remove(page);
+            };
+            if (tabs.InvokeRequired)
+                tabs.Invoke(close);
+            else
+                close();
         }
     }
 }

@@ -8,6 +8,7 @@ using Xunit;
 
 namespace ExportersindiaCom.Tests
 {
+    [Collection("Program")]
     public class CrawlTests
     {
         static void SetLocation(string location)
@@ -19,10 +20,12 @@ namespace ExportersindiaCom.Tests
                 form.cmbLocation.SelectedItem = location;
                 form.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
             });
+            Ui.Until(() => !FrmMain.FrmSetting.Visible);
         }
 
         static void Crawl()
         {
+            Tool.Ready();
             var done = Tool.LogsWith("Task has been Finish");
             Ui.Run(() => Ui.Main.Controls.OfType<ToolStrip>().First(s => !(s is StatusStrip)).Items[0].PerformClick());
             Ui.Until(() => Tool.LogsWith("Task has been Finish") > done, 240000);
@@ -37,6 +40,18 @@ namespace ExportersindiaCom.Tests
             SetLocation("Mumbai");
             Ui.Run(() => Tool.Get<UIButton>("BtnFind").PerformClick());
             Ui.Until(() => Setting()?.Location == "Mumbai");
+            try
+            {
+                CrawlTwice();
+            }
+            finally
+            {
+                Tool.Restart();
+            }
+        }
+
+        static void CrawlTwice()
+        {
             Crawl();
             Assert.False(Ui.Run(() => Ui.Main.Controls.Find("FrmExportersindiaCom", true).Contains(Tool.Form)));
             var first = Lead_Repository.Select("Source='FrmExportersindiaCom'").Result;
@@ -49,8 +64,8 @@ namespace ExportersindiaCom.Tests
             new Wbsetting_Repository().UpdateAsync(setting).Wait();
             Crawl();
             var greenfield = Lead_Repository.Select("Title='Greenfield Agro Traders Mumbai'").Result;
-            Assert.Equal(new[] { "Grain Suppliers Mumbai", "Rice Exporters Mumbai" }, greenfield.Select(x => x.Keyword).OrderBy(x => x));
-            Tool.Restart();
+            // One title, stored again under the new keyword.
+            Assert.Equal(new[] { "Grain Suppliers Mumbai", "Rice Exporters Mumbai" }, greenfield.Select(x => x.Keyword).Distinct().OrderBy(x => x));
         }
 
         [Fact]

@@ -7,6 +7,7 @@ using Xunit;
 
 namespace ExportersindiaCom.Tests
 {
+    [Collection("Program")]
     public class ResultsTests
     {
         static void AddResults()

@@ -6,6 +6,7 @@ using Xunit;
 
 namespace ExportersindiaCom.Tests
 {
+    [Collection("Program")]
     public class SaveListTests
     {
         static void AddList(string name)
@@ -24,9 +25,10 @@ namespace ExportersindiaCom.Tests
         [Fact]
         public void AddedListAppearsAfterTheRefreshWithItsId()
         {
-            AddList("Export Buyers");
-            Ui.Until(() => Node("Export Buyers") != null);
-            Ui.Run(() => Assert.Equal(Tool.Session.MyNoBoxlstId + " (0)", Node("Export Buyers").ImageKey));
+            var name = "Export Buyers " + System.DateTime.Now.Ticks;
+            AddList(name);
+            Ui.Until(() => Node(name) != null);
+            Ui.Run(() => Assert.Equal(Tool.Session.MyNoBoxlstId + " (0)", Node(name).ImageKey));
         }
 
         [Fact]
@@ -43,15 +45,16 @@ namespace ExportersindiaCom.Tests
         [Fact]
         public void RunResultsReachTheTickedListOnTheServer()
         {
-            AddList("Uploads");
-            Ui.Until(() => Node("Uploads") != null);
-            Tool.PrepareRun("Uploads", 1);
+            var name = "Uploads " + System.DateTime.Now.Ticks;
+            AddList(name);
+            Ui.Until(() => Node(name) != null);
+            Tool.PrepareRun(name, 1);
             Tool.ClickProses();
             Ui.Answer(true, 120000);
             Tool.WaitRunEnd();
             Ui.Run(() => Assert.All(Tool.Result.Datas, x => Assert.Equal(2, x.Progres)));
             Ui.Run(() => Tool.Get<UISymbolButton>("BtnRefreshList").PerformClick());
-            Ui.Until(() => Node("Uploads")?.ImageKey.EndsWith("(1)") == true);
+            Ui.Until(() => Node(name)?.ImageKey.EndsWith("(1)") == true);
         }
     }
 }

@@ -5,6 +5,7 @@ using Xunit;
 
 namespace ExportersindiaCom.Tests
 {
+    [Collection("Program")]
     public class ScrapeRunTests
     {
         [Fact]

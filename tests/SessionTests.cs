@@ -5,6 +5,7 @@ using Xunit;
 
 namespace ExportersindiaCom.Tests
 {
+    [Collection("Program")]
     public class SessionTests
     {
         /// <summary>A run broken off in its detail phase: a result taken, a target left; the window then closes.</summary>

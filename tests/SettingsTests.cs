@@ -6,6 +6,7 @@ using Xunit;
 
 namespace ExportersindiaCom.Tests
 {
+    [Collection("Program")]
     public class SettingsTests
     {
         /// <summary>Opens the settings with the window's button, lets the test fill it, and presses the button named.</summary>

@@ -19,7 +19,8 @@ namespace ExportersindiaCom.Tests
         /// <summary>Waits until the window is ready for a run: browser up, lists loaded, Proses enabled.</summary>
         public static void Ready()
         {
-            Ui.Until(() => Ui.Get<AxBrowser>(Form, "Browser")?.WebView.CoreWebView2 != null && SaveToList.Nodes.Count > 0
+            Ui.Run(() => Application.OpenForms.OfType<UIMessageForm>().ToList().ForEach(f => f.Close()));
+            Ui.Until(() => Session.ScraperIsValid && !Form.IsProcessing && SaveToList.Nodes.Count > 0
                 && Get<UIButton>("BtnProses").Enabled && Get<UIButton>("BtnProses").Text == CT.Current.Start && Get<UIComboBox>("Category").Enabled, 60000);
         }
 

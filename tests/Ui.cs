@@ -5,9 +5,20 @@ using System.Threading;
 using System.Windows.Forms;
 using Obsalin;
 using Sunny.UI;
+using Xunit;
 
 namespace ExportersindiaCom.Tests
 {
+    [CollectionDefinition("Program")]
+    public class ProgramCollection : ICollectionFixture<ProgramCollection.Closing>
+    {
+        /// <summary>Ends the program's UI thread when the tests are done.</summary>
+        public class Closing : IDisposable
+        {
+            public void Dispose() => Ui.Exit();
+        }
+    }
+
     /// <summary>
     /// The program, started once as Program.Main starts it, on its own UI thread; the tests drive
     /// its windows through that thread as a user would.
@@ -25,6 +36,12 @@ namespace ExportersindiaCom.Tests
         });
 
         public static FrmMain Main => Started.Value;
+
+        public static void Exit()
+        {
+            if (Started.IsValueCreated)
+                Main.Invoke(new Action(Application.ExitThread));
+        }
 
         public static void Run(Action action) => Main.Invoke(action);
 
@@ -83,6 +100,7 @@ namespace ExportersindiaCom.Tests
             UIMessageForm dialog = null;
             Until(() => (dialog = Application.OpenForms.OfType<UIMessageForm>().FirstOrDefault()) != null, timeoutMs);
             Run(() => (ok ? dialog.BtnOK : dialog.BtnCancel).PerformClick());
+            Until(() => dialog.IsDisposed || !dialog.Visible);
             return dialog.Message;
         }
 

@@ -221,7 +221,8 @@ namespace StubServer
         static string Search(string cond, int page)
         {
             var words = cond.Split(' ', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries);
-            var hits = All().Where(x => words.All(w => string.Join("\n", new[] { x.S.Name, x.C.Name, x.S.City, x.S.State }.Concat(x.S.Keywords))
+            // Every supplier of the directory is in India, so the country is searched too.
+            var hits = All().Where(x => words.All(w => string.Join("\n", new[] { x.S.Name, x.C.Name, x.S.City, x.S.State, "India" }.Concat(x.S.Keywords))
                 .Contains(w, StringComparison.OrdinalIgnoreCase))).ToList();
             var pages = (hits.Count + SearchPageSize - 1) / SearchPageSize;
             var items = hits.Skip((page - 1) * SearchPageSize).Take(SearchPageSize).ToList();

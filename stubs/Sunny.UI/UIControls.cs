@@ -23,6 +23,15 @@ namespace Sunny.UI
         {
             menu.Show(this, new Point(x, y));
         }
+
+        // Painted flat, with the text centred and no padding, so it shows in the low buttons the designer makes.
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            e.Graphics.Clear(FillColor.IsEmpty || !Enabled ? SystemColors.Control : FillColor);
+            ControlPaint.DrawBorder(e.Graphics, ClientRectangle, SystemColors.ControlDark, ButtonBorderStyle.Solid);
+            TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText,
+                TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPadding);
+        }
     }
 
     public class UISymbolButton : UIButton
