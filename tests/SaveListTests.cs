@@ -43,6 +43,16 @@ namespace ExportersindiaCom.Tests
         }
 
         [Fact]
+        public void ServerRefusalIsLoggedWithItsMessage()
+        {
+            var errors = Tool.LogsWith(CT.Current.ErrorRequest);
+            AddList("follow up");
+            Ui.Until(() => Tool.LogsWith(CT.Current.ErrorRequest) == errors + 1);
+            Ui.Run(() => Assert.Contains(Tool.Log.Datas, x => x.Message == CT.Current.ErrorRequest && x.Type.Contains("follow up")));
+            Ui.Run(() => Assert.Null(Node("follow up")));
+        }
+
+        [Fact]
         public void RunResultsReachTheTickedListOnTheServer()
         {
             var name = "Uploads " + System.DateTime.Now.Ticks;
