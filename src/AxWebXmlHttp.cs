@@ -61,7 +61,7 @@ namespace Obsalin
         public string GetJsValue(string name)
         {
             var value = Token is JObject ? Token[name] : null;
-            return value == null || value.Type == JTokenType.Null ? "" : value.Type == JTokenType.String ? (string)value : value.ToString(Formatting.None);
+            return value == null || value.Type == JTokenType.Null ? "" : new WebXValue(value).ToString();
         }
 
         public IEnumerable<WebXValue> EnumerateArray() => Token.Children().Select(x => new WebXValue(x));
