@@ -265,6 +265,7 @@ namespace Obsalin
                     };
                     Session.ScraperIsValid = true;
                     await Session.Reload();
+                    OnSystemCreate();
                     IsLastSessionNotCompleted = FileHelper.ReadAllText(Session.PathSession + "\\index.txt") == "=";
                     if (!ToolCode.StartsWith("#"))
                     {

@@ -60,9 +60,29 @@ namespace ExportersindiaCom.Tests
         [Fact]
         public void SavedFilterBlocksTheUrlAfterTheBrowserIsRebuilt()
         {
+            SetFilter("*/supplier/*");
+            AssertSupplierPageBlocked();
+        }
+
+        [Fact]
+        public void SavedFilterBlocksTheUrlAfterARestart()
+        {
+            SetFilter("*/supplier/*");
+            Tool.Restart();
+            AssertSupplierPageBlocked();
+        }
+
+        /// <summary>Saves the blocked URLs in the dialog and waits until the browser is built anew with them.</summary>
+        static void SetFilter(string filter)
+        {
             var before = Tool.Browser;
-            EditSettings(form => Box(form, "FilterUrls").Text = "*/supplier/*", "btnOK");
+            EditSettings(form => Box(form, "FilterUrls").Text = filter, "btnOK");
             Ui.Until(() => Tool.Browser != before);
+        }
+
+        /// <summary>Opens a supplier page in the ready tool, sees the browser refuse it, and clears the filter.</summary>
+        static void AssertSupplierPageBlocked()
+        {
             Tool.Ready();
             var blocked = new System.Collections.Generic.List<string>();
             Ui.Run(() => Tool.Browser.ResponseFiltered += (s, e) => blocked.Add(e.Url));
@@ -70,7 +90,7 @@ namespace ExportersindiaCom.Tests
             Ui.Run(() => Tool.Browser.Navigate(url));
             Ui.Until(() => blocked.Count == 1);
             Ui.Until(() => Tool.Browser.WebView.CoreWebView2.DocumentTitle.Contains("403"));
-            EditSettings(form => Box(form, "FilterUrls").Text = "", "btnOK");
+            SetFilter("");
         }
     }
 }
