@@ -119,5 +119,21 @@ namespace Sunny.UI
         public UIStyle Style { get; set; }
 
         public Padding ItemPadding { get; set; }
+
+        public UIContextMenuStrip()
+        {
+            Renderer = new TextInMenuColor();
+        }
+
+        // The items' texts are drawn in the menu's own ForeColor, so that they show on the light menu.
+        class TextInMenuColor : ToolStripProfessionalRenderer
+        {
+            protected override void OnRenderItemText(ToolStripItemTextRenderEventArgs e)
+            {
+                if (e.Item.Enabled)
+                    e.TextColor = e.ToolStrip.ForeColor;
+                base.OnRenderItemText(e);
+            }
+        }
     }
 }
