@@ -35,7 +35,7 @@ namespace Obsalin
             int Step = 0;
             try
             {
-                this.Invoke(new Action(async () =>
+                await (Task)this.Invoke(new Func<Task>(async () =>
                 {
                     if (SettingHelper.GetCount(this.Name) == -1)
                     {
@@ -65,7 +65,6 @@ namespace Obsalin
 
         private async Task SaveSetting()
         {
-            await UniTask.SwitchToThreadPool();
             Pluginsetting LastModuel;
             LastModuel = new Pluginsetting
             {
@@ -79,6 +78,7 @@ namespace Obsalin
                 CatDT = DetailsCatIn.Com(comboBoxAdv1.Text.Trim()),
                 TitleDT = DetailsNameIn.Com(FrmMain.FrmSetting.cmbLocation.Text.Trim() == "India" ? "" : "Global")
             };
+            await UniTask.SwitchToThreadPool();
             using (var repo = new Wbsetting_Repository())
                 await repo.CreateAsync(LastModuel);
         }
@@ -99,6 +99,7 @@ namespace Obsalin
                 };
                 using (var repo = new Wbsetting_Repository())
                     lastModuel = (await repo.RetrieveAsync(x => x.ProjectName == ConstantNames.Project && x.Website == this.Name)).FirstOrDefault();
+                await UniTask.SwitchToMainThread();
                 var Cattt1 = lastModuel.CatDT.Select((x) => x.ToString()).ToArray();
                 var Nameeee = lastModuel.TitleDT.Split('|').Select((x) => x.ToString()).ToArray();
                 var LocationT = SettingHelper.GetKeyword(this.Name, FrmMain.FrmSetting.cmbLocation.Text).Select((x) => x.ToString()).ToArray();

@@ -1,6 +1,7 @@
 // Stands in for Microsoft.Web.WebView2.Core (package Microsoft.Web.WebView2.Core): the real browser core needs the
 // Edge runtime; this one fetches documents with HttpClient and parses them with AngleSharp (no scripts, no layout).
 // WEBVIEW2_ADDITIONAL_BROWSER_ARGUMENTS --host-resolver-rules="MAP host 127.0.0.1:port" sends a host to that address.
+// As the real core, it may only be navigated from the thread that created it (the UI thread).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -20,6 +21,7 @@ namespace Microsoft.Web.WebView2.Core
         static readonly HttpClient Http = new HttpClient();
         static readonly Dictionary<string, string> HostMap = ReadHostMap();
         readonly SynchronizationContext ui;
+        readonly int uiThread = Thread.CurrentThread.ManagedThreadId;
         readonly List<Regex> filters = new List<Regex>();
         int navigation;
 
@@ -57,6 +59,8 @@ namespace Microsoft.Web.WebView2.Core
         // Starts at once; the load runs on the UI thread's context, the task ends after NavigationCompleted.
         internal Task NavigateAsync(string uri)
         {
+            if (Thread.CurrentThread.ManagedThreadId != uiThread)
+                throw new InvalidOperationException("CoreWebView2 can only be accessed from the UI thread.");
             var id = Interlocked.Increment(ref navigation);
             var done = new TaskCompletionSource<bool>();
             Source = uri;
