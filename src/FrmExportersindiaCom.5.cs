@@ -85,7 +85,7 @@ namespace Obsalin
 
         public override async void CrawlData(bool SaveData = true)
         {
-            int SaveLimit = 0;
+            int SaveLimit = 0, ErrorCounter = 0;
             List<Lead> DELeadDt = new List<Lead>();
             await UniTask.SwitchToThreadPool();
             try
@@ -107,10 +107,12 @@ namespace Obsalin
                 {
                     try
                     {
+                        if (LocationT.Length < 1) LocationT = new[] { FrmMain.FrmSetting.cmbLocation.Text.Trim() };
                         for (int x = lastModuel.SLSNo.ToInt(); x <= 49; x++)
                         {
                             for (; Nameeee.Length != 0;)
                             {
+                                string SearchName = Nameeee[Nameeee.Length - 1];
                                 LastQuery = "";
                                 LastQuery = $"{Nameeee[Nameeee.Length - 1]} {LocationT[LocationT.Length - 1]}";
                                 AddLog($"Start {LastQuery} Start {x.ToString()}", "Debug", false);
@@ -132,8 +134,7 @@ namespace Obsalin
                                         await UniTask.SwitchToMainThread();
                                         while (await WebView2.ExecuteScriptAsync("document.readyState") != "\"complete\"")
                                         {
-                                            LastQuery += $"\nWait {Step++}%";
-                                            AddLog($"Please wait page not Found ? {LastQuery}", "Please wait...", false);
+                                            AddLog($"Please wait page not Found ? {LastQuery}\nWait {Step++}%", "Please wait...", false);
                                             await NavigateToPageAsync(WebView2.Source.ToString());
                                             await Task.Delay(2000);
                                         }
@@ -168,7 +169,7 @@ namespace Obsalin
                                             string AboutDT = "";
                                             for (int ProductNo = 0; ProductNo <= ProductNode.Count - 1; ProductNo++)
                                             {
-                                                Address = AddressDT.Count != 0 ? AddressDT[ProductNo] : null;
+                                                Address = AddressDT.Count > ProductNo ? AddressDT[ProductNo] : null;
                                                 html = ProductNode[ProductNo].InnerText;
                                                 TextValue = (html.Contains("(") ? html.Substring(0, html.IndexOf("(")) : html).ReplaceSpace();
                                                 TextValue = TextValue.Contains(FrmMain.FrmSetting.cmbLocation.Text.Trim()) ? TextValue : FrmMain.FrmSetting.cmbLocation.Text == "India" ? TextValue : string.Format("{0} {1}", html.Contains("(") ? html.Substring(0, html.IndexOf("(")) : html, FrmMain.FrmSetting.cmbLocation.Text.Trim()).ReplaceSpace();
@@ -202,7 +203,7 @@ namespace Obsalin
                                                         LocationMatch = WebSite.NotApplicable,
                                                         ICalled = "0",
                                                         Username = SettingHelper.GetUser(),
-                                                        Category = Nameeee[Nameeee.Length - 1],
+                                                        Category = SearchName,
                                                         ContactPerson = WebSite.NotApplicable,
                                                         CoLinkedinUrl = WebSite.NotApplicable,
                                                         CoLocation = WebSite.NotApplicable,
@@ -263,7 +264,7 @@ namespace Obsalin
                                                     string GeoLocation = FrmMain.FrmSetting.cmbLocation.Text.Trim() == "India" ? "India" : (LocationT.Length < 1 ? FrmMain.FrmSetting.cmbLocation.Text.Trim() : LocationT.Count() >= 1 ? LocationT[LocationT.Length - 1] : FrmMain.FrmSetting.cmbLocation.Text.Trim());
                                                     for (int n = 0; n < Lead1.Count; n++)
                                                     {
-                                                        if ((LastQuery != Lead1[n].Keyword) && (FrmMain.FrmSetting.cmbLocation.Text.Trim() == "India" ? (!(Lead1[n].GeoLocation.Contains(LocationT[LocationT.Length - 1].Trim().ToLower()) ? string.Format("{0} {1}", Lead1[n].GeoLocation, "India").Contains(GeoLocation.Trim() + " India") : Lead1[n].GeoState.Contains(FrmMain.FrmSetting.cmbLocation.Text.Trim()))) : !Lead1[n].GeoLocation.Contains(LocationT[LocationT.Length - 1].Trim().ToLower())))
+                                                        if ((LastQuery != Lead1[n].Keyword) && (FrmMain.FrmSetting.cmbLocation.Text.Trim() == "India" ? (!(Lead1[n].GeoLocation.ToLower().Contains(LocationT[LocationT.Length - 1].Trim().ToLower()) ? string.Format("{0} {1}", Lead1[n].GeoLocation, "India").Contains(GeoLocation.Trim() + " India") : Lead1[n].GeoState.Contains(FrmMain.FrmSetting.cmbLocation.Text.Trim()))) : !Lead1[n].GeoLocation.ToLower().Contains(LocationT[LocationT.Length - 1].Trim().ToLower())))
                                                         {
                                                             GeoLocation = LocationT[LocationT.Length - 1];
                                                             if (string.Format("{0} {1}", Lead1[n].GeoLocation, "India").Contains(GeoLocation.Trim() + " India"))
@@ -274,6 +275,7 @@ namespace Obsalin
                                                             Lead Lead = new Lead();
                                                             Lead.Mapping(Lead1[n]);
                                                             Lead.Keyword = LastQuery;
+                                                            Lead.GeoLocation = GeoLocation;
                                                             Lead.RSNo = int.MinValue.ToString();
                                                             Lead.ID = long.MinValue;
                                                             DELeadDt.Add(Lead);
@@ -341,9 +343,9 @@ namespace Obsalin
                     catch (Exception ex)
                     {
                         await ex.LogExAsync();
-                        SaveCounter++;
+                        ErrorCounter++;
                         await ErrorFile.AddAsync("Error Found : " + ex.CatchError());
-                        if (SaveCounter > 10)
+                        if (ErrorCounter > 10)
                         {
                             CommanTools.InsertError($"FrmMe {ex.Message}", ErrorFile.Path);
                             break;

@@ -34,20 +34,48 @@ namespace ExportersindiaCom.Tests
         static Pluginsetting Setting() =>
             new Wbsetting_Repository().RetrieveAsync(x => x.Website == "FrmExportersindiaCom").Result.FirstOrDefault();
 
-        [Fact]
-        public void CrawlStoresTheSearchLeadsAndAnotherKeywordAddsCopies()
+        /// <summary>Saves the location and the website setting (Find), then runs the crawl body.</summary>
+        static void CrawlAt(string location, Action crawl)
         {
-            SetLocation("Mumbai");
+            SetLocation(location);
             Ui.Run(() => Tool.Get<UIButton>("BtnFind").PerformClick());
-            Ui.Until(() => Setting()?.Location == "Mumbai");
+            Ui.Until(() => Setting()?.Location == location);
             try
             {
-                CrawlTwice();
+                crawl();
             }
             finally
             {
                 Tool.Restart();
             }
+        }
+
+        [Fact]
+        public void CrawlStoresTheSearchLeadsAndAnotherKeywordInTheSamePlaceAddsNoCopy()
+        {
+            CrawlAt("Mumbai", CrawlTwice);
+        }
+
+        [Fact]
+        public void ALeadFoundAgainInTheStatesOtherPlaceIsCopiedWithThatPlace()
+        {
+            CrawlAt("Maharashtra", Crawl);
+            var greenfield = Lead_Repository.Select("Title='Greenfield Agro Traders Maharashtra'").Result;
+            Assert.Equal(new[] { "Grain Suppliers Mumbai / Mumbai", "Grain Suppliers Pune / Pune" }, greenfield.Select(x => x.Keyword + " / " + x.GeoLocation).OrderBy(x => x));
+        }
+
+        [Fact]
+        public void IndiaCrawlGoesOnAfterItsPlaceIsSearchedAndKeepsTheLastPage()
+        {
+            CrawlAt("India", () =>
+            {
+                Crawl();
+                // Each round after the first has no place left in its list: India itself is searched.
+                Assert.Equal(0, Tool.LogsWith("ERROR"));
+            });
+            // The search has one page, so it is the last: its lead is stored all the same.
+            var hilltop = Lead_Repository.Select("Title='Hilltop Tea Estates'").Result;
+            Assert.Equal("Tea Exporters", Assert.Single(hilltop).Category);
         }
 
         static void CrawlTwice()
@@ -63,9 +91,10 @@ namespace ExportersindiaCom.Tests
             setting.TitleDT = "Rice Exporters";
             new Wbsetting_Repository().UpdateAsync(setting).Wait();
             Crawl();
+            // Found again in the same place under the new keyword: no copy.
             var greenfield = Lead_Repository.Select("Title='Greenfield Agro Traders Mumbai'").Result;
-            // One title, stored again under the new keyword.
-            Assert.Equal(new[] { "Grain Suppliers Mumbai", "Rice Exporters Mumbai" }, greenfield.Select(x => x.Keyword).Distinct().OrderBy(x => x));
+            Assert.Equal("Grain Suppliers Mumbai", Assert.Single(greenfield).Keyword);
+            Assert.Contains(Lead_Repository.Select("Title='Sunrise Harvest Exports Mumbai'").Result, x => x.Keyword == "Rice Exporters Mumbai");
         }
 
         [Fact]
