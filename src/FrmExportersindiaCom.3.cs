@@ -1,3 +1,4 @@
+using Mapster;
 using Sunny.UI;
 using System;
 using System.Collections.Generic;
@@ -57,6 +58,7 @@ namespace Obsalin
         public override async void BtnSetting_Click(object sender, EventArgs e)
         {
             var filterUrls = Session.Cfg.FilterUrls;
+            var cfg = Session.Cfg.Adapt<AppSettings>();
             FrmExportersindiaComSetting frm = new FrmExportersindiaComSetting(Session);
             frm.Render();
             frm.ShowDialog();
@@ -72,6 +74,7 @@ namespace Obsalin
                     await Browser.InitBrowser();
                 }
             }
+            else Session.Cfg = cfg;
             frm.Dispose();
         }
     }

@@ -43,8 +43,14 @@ namespace ExportersindiaCom.Tests
             Assert.NotEqual("secret", cfg.Password);
             Assert.Equal("secret", cfg.Password.DecryptRSA(""));
 
-            EditSettings(form => Box(form, "IntervalDetailMax").Text = "4", "btnCancel");
+            var onlyPhone = cfg.IsSaveOnlyHasPhone;
+            EditSettings(form =>
+            {
+                Box(form, "IntervalDetailMax").Text = "4";
+                Ui.Get<UICheckBox>(form, "IsSaveOnlyHasPhone").Checked = !onlyPhone;
+            }, "btnCancel");
             Assert.Equal(9, Tool.Session.Cfg.IntervalDetailMax);
+            Assert.Equal(onlyPhone, Tool.Session.Cfg.IsSaveOnlyHasPhone);
         }
 
         [Fact]
