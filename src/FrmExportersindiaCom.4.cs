@@ -196,7 +196,7 @@ namespace Obsalin
                             {
                                 this.Result.AddData(DetailDt);
                             }
-                            this.Session.LastUpdate = DateTime.Now;
+                            this.Session.LastUpdate = DateTime.UtcNow;
                             this.SaveSession(false);
                             ((dynamic)this.FrmMenu).SetAccountForm(this.Account, this.Result.Datas.Count.ToString());
                             lastProses = 20;
@@ -212,14 +212,14 @@ namespace Obsalin
                     lastProses = 22;
                     var iRSrandom = new RandomGenerator().RandomNumber(this.Session.Cfg.IntervalDetailMin, this.Session.Cfg.IntervalDetailMax);
                     this.ShowWaiting(iRSrandom);
-                    await Task.Delay(iRSrandom * 5000);
+                    await Task.Delay(iRSrandom * 1000);
                 }
                 lastProses = 23;
                 this.StopScrape();
                 this.timerSaveSetting.Enabled = false;
 
                 this.Session.LastProcess = "";
-                this.Session.LastUpdate = DateTime.Now;
+                this.Session.LastUpdate = DateTime.UtcNow;
 
                 this.SaveSession(false);
 

@@ -153,7 +153,7 @@ namespace Obsalin
                             return;
                         }
 
-                        await nextLink.ClickAsync();
+                        if (count < 20) await nextLink.ClickAsync();
                     }
 
                     step = 20;

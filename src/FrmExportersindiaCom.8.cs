@@ -36,7 +36,7 @@ namespace Obsalin
                 BtnProses.Enabled = false;
                 stepRun = 3;
                 Session.Category = Category.Text;
-                Session.TargetLimit = Convert.ToInt32(LimitResults.Text);
+                if (StringHelper.IsNumber(LimitResults.Text)) Session.TargetLimit = Convert.ToInt32(LimitResults.Text);
                 Session.IsDebug = IsDebug.Checked;
                 Session.IsLoadImage = IsLoadImages.Checked;
 
@@ -53,7 +53,7 @@ namespace Obsalin
 
                 Session.SearchKeyword = "";
                 Session.Category = Category.Text;
-                Session.TargetLimit = Convert.ToInt32(LimitResults.Text);
+                if (StringHelper.IsNumber(LimitResults.Text)) Session.TargetLimit = Convert.ToInt32(LimitResults.Text);
 
 
                 Session.ListIds = SaveToList.Nodes.Descendants().Where(n => n.Checked == true)
@@ -82,7 +82,7 @@ namespace Obsalin
                 stepRun = 5;
                 timerSaveSetting.Enabled = true;
                 timerSaveToDb.Enabled = true;
-                Session.LastUpdate = DateTime.Now;
+                Session.LastUpdate = DateTime.UtcNow;
                 SaveSession();
                 stepRun = 6;
                 await Browser.InitDriver();
@@ -90,6 +90,7 @@ namespace Obsalin
             catch (Exception ex)
             {
                 AddLog(string.Format(ES.SERT(""), stepRun, ex.Message), ES.SERT("⇼⇋⇋⇖⇋"), true);
+                StopProcess();
             }
         }
     }

@@ -81,9 +81,6 @@ namespace Obsalin
             // MainContainer
             // 
             this.MainContainer.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.MainContainer.Panel2.Controls.Add(this.TabLogs);
-            this.MainContainer.Panel2.Controls.Add(this.TabResult);
-            this.MainContainer.Panel2.Controls.Add(this.TabProcess);
             this.MainContainer.Size = new System.Drawing.Size(978, 619);
             // 
             // Tab1

@@ -109,7 +109,7 @@ namespace Obsalin
                     AddLog(Sunny.UI.BaseConfig<CT>.Current.SuggestionHeader, Sunny.UI.BaseConfig<CT>.Current.SpecifyListName);
                 }
             }
-            catch { }
+            catch (Exception ex) { AddLog(Sunny.UI.BaseConfig<CT>.Current.ErrorRequest, ex.Message); }
         }
 
         private async void BtnRefreshList_Click(object sender, EventArgs e)

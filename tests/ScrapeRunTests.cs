@@ -29,6 +29,17 @@ namespace ExportersindiaCom.Tests
         }
 
         [Fact]
+        public void AnEmptyLimitRunsWithTheLimitTypedBefore()
+        {
+            Tool.PrepareRun("My Leads", 2);
+            Ui.Run(() => Tool.Get<UITextBox>("LimitResults").Text = "");
+            Tool.ClickProses();
+            Assert.Equal(CT.Current.Completed, Ui.Answer(true, 120000));
+            Tool.WaitRunEnd();
+            Assert.Equal(2, Tool.LogsWith("Sedang memproses"));
+        }
+
+        [Fact]
         public void ProsesWithoutATickedListWarnsAndStartsNothing()
         {
             Tool.PrepareRun("", 3);
