@@ -11,7 +11,7 @@ using Newtonsoft.Json;
 namespace Obsalin
 {
     /// <summary>
-    /// The crawl path's form members (FrmExportersindiaCom.5.cs): counters, the browser and the current page's elements.
+    /// The crawl path's form members (FrmExportersindiaCom.Crawl.cs): counters, the browser and the current page's elements.
     /// </summary>
     public partial class FrmExportersindiaCom : FrmWithCallBack
     {
