@@ -43,15 +43,15 @@ namespace Obsalin
                     App.IsiListKode(this.ToolId, 197, "view time", "wazz");
                     App.IsiListKode(this.ToolId, 197, "ajb", "");
                 }
-                var xProdukIndonesia = App.ProsesCode(this.ToolId, "502700");
-                var xNegaraSingapura = App.ProsesCode(this.ToolId, "617800");
-                var xProdukSingapura = App.ProsesCode(this.ToolId, "622000");
-                var xProdukThailand = App.ProsesCode(this.ToolId, "623300");
-                var xNegaraThailand = App.ProsesCode(this.ToolId, "618400");
-                var xNegaraIndonesia = App.ProsesCode(this.ToolId, "618300");
+                var notFoundSelector = App.ProsesCode(this.ToolId, "502700");
+                var websiteSelector = App.ProsesCode(this.ToolId, "617800");
+                var addressSelector = App.ProsesCode(this.ToolId, "622000");
+                var nameSelector = App.ProsesCode(this.ToolId, "623300");
+                var photoSelector = App.ProsesCode(this.ToolId, "618400");
+                var phoneSelector = App.ProsesCode(this.ToolId, "618300");
                 lastProses = 2;
-                var isrc = Session.Targets.ToList();
-                foreach (LeadTarget i in isrc)
+                var targets = Session.Targets.ToList();
+                foreach (LeadTarget i in targets)
                 {
                     if (this.Session.IsProcessing == false) return;
                     lastProses = 3;
@@ -69,8 +69,8 @@ namespace Obsalin
                     DetailDt.ExtId = null;
                     DetailDt.Name = "";
                     lastProses = 4;
-                    var elName = await Driver.FindElementSafe(xProdukIndonesia, true);
-                    if (elName != null)
+                    var elNotFound = await Driver.FindElementSafe(notFoundSelector, true);
+                    if (elNotFound != null)
                     {
                         this.AddLog(string.Format("⨔⨶⨧⨗⨶⨧⨲⨺⨿⩳⨠⨧⨶⨣⩳⨨⩣⨮⩳⩩⩳⨨⩢⨮⩳⩾⩳⨨⩡⨮", lastProses, DetailDt.Url, Sunny.UI.BaseConfig<CT>.Current.DetailDataNotFound), "\uE724\uE712\uE701\uE71D", true);
                         Session.Targets.RemoveAll((x) => x.Url == DetailDt.Url);
@@ -78,16 +78,16 @@ namespace Obsalin
                     else
                     {
                         lastProses = 5;
-                        var str = "";
-                        var elAddress = await Driver.FindElementSafe(xNegaraSingapura, true);
+                        var website = "";
+                        var elWebsite = await Driver.FindElementSafe(websiteSelector, true);
 
-                        if (elAddress != null) str = await elAddress.GetAttributeAsync<string>("\uF206\uF21C\uF20B\uF208");
+                        if (elWebsite != null) website = await elWebsite.GetAttributeAsync<string>("\uF206\uF21C\uF20B\uF208");
                         lastProses = 11;
                         DetailDt.Country = "";
-                        var elCountry = await Driver.FindElementSafe(xProdukSingapura, true);
-                        if (elCountry != null)
+                        var elAddress = await Driver.FindElementSafe(addressSelector, true);
+                        if (elAddress != null)
                         {
-                            DetailDt.Address = await elCountry.GetInnerTextAsync();
+                            DetailDt.Address = await elAddress.GetInnerTextAsync();
                             if (DetailDt.Address.Split(',').Length > 1)
                             {
                                 DetailDt.City = DetailDt.Address.Split(',')[1];
@@ -100,10 +100,10 @@ namespace Obsalin
                         }
 
                         lastProses = 12;
-                        DetailDt.Website = str;
+                        DetailDt.Website = website;
 
                         lastProses = 11;
-                        DetailDt.ExtId = str;
+                        DetailDt.ExtId = website;
                         if (DetailDt.ExtId.IsNullOrEmpty()) DetailDt.ExtId = DetailDt.Phone;
                         if (DetailDt.ExtId.IsNullOrEmpty()) DetailDt.ExtId = DetailDt.Name;
                         if (DetailDt.ExtId.IsNullOrEmpty()) DetailDt.ExtId = "";
@@ -116,21 +116,21 @@ namespace Obsalin
                         else
                         {
                             lastProses = 14;
-                            var el = await Driver.FindElementsSafe(xProdukThailand, true);
+                            var el = await Driver.FindElementsSafe(nameSelector, true);
                             if (el != null)
                             {
                                 DetailDt.Name = await Sunny.UI.CollectionsEx.First(el).GetInnerTextAsync();
                             };
 
                             lastProses = 15;
-                            var elPhoto = await Driver.FindElementSafe(xNegaraThailand, true);
+                            var elPhoto = await Driver.FindElementSafe(photoSelector, true);
                             if (elPhoto != null)
                             {
                                 DetailDt.Photo = await elPhoto.GetAttributeAsync("笒笓笂");
                             }
 
                             lastProses = 16;
-                            var elPhone = await Driver.FindElementSafe(xNegaraIndonesia, true);
+                            var elPhone = await Driver.FindElementSafe(phoneSelector, true);
                             if (elPhone != null)
                             {
                                 DetailDt.Phone = await elPhone.GetInnerTextAsync();
@@ -210,9 +210,9 @@ namespace Obsalin
                     }
 
                     lastProses = 22;
-                    var iRSrandom = new RandomGenerator().RandomNumber(this.Session.Cfg.IntervalDetailMin, this.Session.Cfg.IntervalDetailMax);
-                    this.ShowWaiting(iRSrandom);
-                    await Task.Delay(iRSrandom * 1000);
+                    var waitDetail = new RandomGenerator().RandomNumber(this.Session.Cfg.IntervalDetailMin, this.Session.Cfg.IntervalDetailMax);
+                    this.ShowWaiting(waitDetail);
+                    await Task.Delay(waitDetail * 1000);
                 }
                 lastProses = 23;
                 this.StopScrape();
