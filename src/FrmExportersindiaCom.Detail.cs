@@ -176,12 +176,6 @@ namespace Obsalin
 
                             DetailDt.Category = Session.Category;
                             lastProses = 19;
-                            var tabRes = new TabResult();
-                            tabRes.Name = 250;
-                            tabRes.Phone = 150;
-                            tabRes.City = 170;
-                            tabRes.Search = 130;
-                            tabRes.Address = 100;
                             this.Invoke((Action)(() =>
                             {
                                 DetailDt.updatedt(this);
@@ -198,7 +192,7 @@ namespace Obsalin
                             }
                             this.Session.LastUpdate = DateTime.UtcNow;
                             this.SaveSession(false);
-                            ((dynamic)this.FrmMenu).SetAccountForm(this.Account, this.Result.Datas.Count.ToString());
+                            this.FrmMenu.SetAccountForm(this.Account, this.Result.Datas.Count.ToString());
                             lastProses = 20;
                             this.Invoke((Action)(() => { this.Progres.Value = this.Progres.Value + (1); }));
                             lastProses = 21;

@@ -192,9 +192,6 @@ namespace Obsalin
                             AddLog(Sunny.UI.BaseConfig<CT>.Current.LinkNextPageNotFound, Module1.SERT("쀀쀧쀯쀦", 1168293961), true);
                         }
                     }
-
-                    lastItem = null;
-                    nextLink = null;
                 }
                 else
                 {
@@ -206,16 +203,10 @@ namespace Obsalin
                 step = 25;
                 if (Session.IsStopScroll == false)
                     ScrollAndNextPage();
-
-                nextSelector = null;
-                noResultSelector = null;
-                list = null;
             }
             catch (Exception err)
             {
-                var error = err;
-
-                AddLog(string.Format(Module1.SERT("\uA680\uA6A5\uA6B2\uA695\uA6D8\uA6D9\uA697\uA6DC\uA67E\uA694\u202E\uFCAE\uFE18\u202B\u202E\uFF72\uFF66\uFF42\uFF66\uFF68\uFF92\uFF20\uFFB7\uFF7C\uFF6D\uFF24\uFF72\uFF6D\uFF72\uFF5F\uFF6E\uFF21\uFF69\uFF68", 1476519604), step, error.Message), Module1.SERT("㖙㖑㕔㕎\u3280㘃㔏㕔㔔㔄㕈㕔㕈㕎\u3280㕈㕎㔏㕈㕎㘃㔂", 137158022), true);
+                AddLog(string.Format(Module1.SERT("\uA680\uA6A5\uA6B2\uA695\uA6D8\uA6D9\uA697\uA6DC\uA67E\uA694\u202E\uFCAE\uFE18\u202B\u202E\uFF72\uFF66\uFF42\uFF66\uFF68\uFF92\uFF20\uFFB7\uFF7C\uFF6D\uFF24\uFF72\uFF6D\uFF72\uFF5F\uFF6E\uFF21\uFF69\uFF68", 1476519604), step, err.Message), Module1.SERT("㖙㖑㕔㕎\u3280㘃㔏㕔㔔㔄㕈㕔㕈㕎\u3280㕈㕎㔏㕈㕎㘃㔂", 137158022), true);
                 StopScrape();
             }
         }

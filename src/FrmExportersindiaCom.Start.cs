@@ -43,7 +43,7 @@ namespace Obsalin
                 stepRun = 4;
                 Session.LastProcess = ES.SERT("");
                 AddLog(BaseConfig<CT>.Current.Starting, ES.SERT("\uEBE7\uEBC0\uEBC8\uEBC1"), true);
-                ((dynamic)FrmMenu).AddWorkingExportersindiaCom(Account, ES.SERT("淑"));
+                FrmMenu.AddWorkingExportersindiaCom(Account, ES.SERT("淑"));
                 Log.ClearData();
                 Result.ClearData();
                 Session.Targets.Clear();
