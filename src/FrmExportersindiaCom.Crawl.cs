@@ -65,8 +65,7 @@ namespace Obsalin
 
         private async Task SaveSetting()
         {
-            Pluginsetting LastModuel;
-            LastModuel = new Pluginsetting
+            Pluginsetting WebsiteSetting = new Pluginsetting
             {
                 ProjectName = ConstantNames.Project,
                 Website = this.Name,
@@ -80,47 +79,42 @@ namespace Obsalin
             };
             await UniTask.SwitchToThreadPool();
             using (var repo = new Wbsetting_Repository())
-                await repo.CreateAsync(LastModuel);
+                await repo.CreateAsync(WebsiteSetting);
         }
 
         public override async void CrawlData(bool SaveData = true)
         {
             int SaveLimit = 0, ErrorCounter = 0;
-            List<Lead> DELeadDt = new List<Lead>();
+            List<Lead> Leads = new List<Lead>();
             await UniTask.SwitchToThreadPool();
             try
             {
                 int StartCount = SettingHelper.GetCount(this.Name, "Start Count");
                 int EndCount = SettingHelper.GetCount(this.Name, "End Count");
-                Pluginsetting lastModuel;
-                lastModuel = new Pluginsetting
-                {
-                    SLSNo = 0
-                };
+                Pluginsetting websiteSetting;
                 using (var repo = new Wbsetting_Repository())
-                    lastModuel = (await repo.RetrieveAsync(x => x.ProjectName == ConstantNames.Project && x.Website == this.Name)).FirstOrDefault();
+                    websiteSetting = (await repo.RetrieveAsync(x => x.ProjectName == ConstantNames.Project && x.Website == this.Name)).FirstOrDefault();
                 await UniTask.SwitchToMainThread();
-                var Cattt1 = lastModuel.CatDT.Select((x) => x.ToString()).ToArray();
-                var Nameeee = lastModuel.TitleDT.Split('|').Select((x) => x.ToString()).ToArray();
-                var LocationT = SettingHelper.GetKeyword(this.Name, FrmMain.FrmSetting.cmbLocation.Text).Select((x) => x.ToString()).ToArray();
-                for (; FrmMain.FrmSetting.cmbLocation.Text == "India" ? SaveLimit < Cattt1.Length * Nameeee.Length : SaveLimit < Cattt1.Length * Nameeee.Length * LocationT.Length; SaveLimit++)
+                var Categories = websiteSetting.CatDT.ToArray();
+                var SearchNames = websiteSetting.TitleDT.Split('|');
+                var Locations = SettingHelper.GetKeyword(this.Name, FrmMain.FrmSetting.cmbLocation.Text).ToArray();
+                for (; FrmMain.FrmSetting.cmbLocation.Text == "India" ? SaveLimit < Categories.Length * SearchNames.Length : SaveLimit < Categories.Length * SearchNames.Length * Locations.Length; SaveLimit++)
                 {
                     try
                     {
-                        if (LocationT.Length < 1) LocationT = new[] { FrmMain.FrmSetting.cmbLocation.Text.Trim() };
-                        for (int x = lastModuel.SLSNo.ToInt(); x <= 49; x++)
+                        if (Locations.Length < 1) Locations = new[] { FrmMain.FrmSetting.cmbLocation.Text.Trim() };
+                        for (int x = websiteSetting.SLSNo; x <= 49; x++)
                         {
-                            for (; Nameeee.Length != 0;)
+                            for (; SearchNames.Length != 0;)
                             {
-                                string SearchName = Nameeee[Nameeee.Length - 1];
-                                LastQuery = "";
-                                LastQuery = $"{Nameeee[Nameeee.Length - 1]} {LocationT[LocationT.Length - 1]}";
+                                string SearchName = SearchNames[SearchNames.Length - 1];
+                                LastQuery = $"{SearchNames[SearchNames.Length - 1]} {Locations[Locations.Length - 1]}";
                                 AddLog($"Start {LastQuery} Start {x.ToString()}", "Debug", false);
                                 ServicePointManager.Expect100Continue = false;
                                 string geturl = $"https://exportersindia.com/name-location-respond.php?&cond={ModifySearchLocation.Replace(LastQuery.Trim())}&p={x}";
                                 this.WebView2.Source = new Uri(geturl);
                                 LastQuery = LastQuery.Trim();
-                                AddLog($"Total={SaveLimit + 1} L =  {Cattt1[Cattt1.Length - 1]}", "  Home  ", true);
+                                AddLog($"Total={SaveLimit + 1} L =  {Categories[Categories.Length - 1]}", "  Home  ", true);
                                 await NavigateToPageAsync(geturl);
                                 await Task.Delay(5000);
                                 int Step = 0;
@@ -143,29 +137,29 @@ namespace Obsalin
                                         var htmlDocument = parser.ParseDocument(content);
                                         List<HtmlElement> HeadingDt = await GetElementsByTagName("h1");
                                         string Heading = HeadingDt[0].InnerText;
-                                        List<HtmlElement> NoRsult = await GetElementsByTagName("h2");
-                                        System.Collections.Generic.List<HtmlElement> ProductNode = await GetElementsByClassName("heading");
+                                        List<HtmlElement> NoResult = await GetElementsByTagName("h2");
+                                        List<HtmlElement> ProductNode = await GetElementsByClassName("heading");
                                         List<IElement> AddressDT = htmlDocument.QuerySelectorAll("div.keyword_length").ToList();
                                         IElement Address;
                                         List<IElement> NextNode = htmlDocument.QuerySelectorAll("li.hidden-xs a").ToList();
                                         for (int NextPageNo = 0; NextPageNo <= NextNode.Count - 1; NextPageNo++)
                                         {
-                                            if (NextNode[NextPageNo].TextContent.Trim() == "Disable" && LastQuery == $"{Nameeee[Nameeee.Length - 1]} {LocationT[LocationT.Length - 1]}")
+                                            if (NextNode[NextPageNo].TextContent.Trim() == "Disable" && LastQuery == $"{SearchNames[SearchNames.Length - 1]} {Locations[Locations.Length - 1]}")
                                             {
-                                                SettingHelper.SetCount(this.Name, "Stop Count(For)", x.ToInt());
+                                                SettingHelper.SetCount(this.Name, "Stop Count(For)", x);
                                                 x = 49;
-                                                Nameeee = new string[0] { };
+                                                SearchNames = new string[0] { };
                                                 break;
                                             }
                                         }
 
-                                        if (NoRsult.Count != 0)
+                                        if (NoResult.Count != 0)
                                         {
                                             await ErrorFile.AddAsync("Error Found :  No Result Found");
                                         }
                                         else
                                         {
-                                            SettingHelper.SetCount(this.Name, "Stop Count(For)", x.ToInt());
+                                            SettingHelper.SetCount(this.Name, "Stop Count(For)", x);
                                             string AboutDT = "";
                                             for (int ProductNo = 0; ProductNo <= ProductNode.Count - 1; ProductNo++)
                                             {
@@ -175,11 +169,10 @@ namespace Obsalin
                                                 TextValue = TextValue.Contains(FrmMain.FrmSetting.cmbLocation.Text.Trim()) ? TextValue : FrmMain.FrmSetting.cmbLocation.Text == "India" ? TextValue : string.Format("{0} {1}", html.Contains("(") ? html.Substring(0, html.IndexOf("(")) : html, FrmMain.FrmSetting.cmbLocation.Text.Trim()).ReplaceSpace();
                                                 AboutDT = Address == null ? "Not Found" : Address.TextContent;
                                                 string SafeTitle = TextValue.Replace("'", "''");
-                                                List<Lead> Lead1 = await Lead_Repository.Select($"Title='{SafeTitle}' and Source='{this.Name}'");
-                                                if (Lead1.Count == 0)
+                                                List<Lead> ExistingLeads = await Lead_Repository.Select($"Title='{SafeTitle}' and Source='{this.Name}'");
+                                                if (ExistingLeads.Count == 0)
                                                 {
-                                                    Lead LeadDT1;
-                                                    LeadDT1 = new Lead
+                                                    Lead NewLead = new Lead
                                                     {
                                                         DateTime = Timelog.CurrentTime,
                                                         Name = "Lead_Detail",
@@ -198,7 +191,7 @@ namespace Obsalin
                                                         ICalledTime = Timelog.CurrentTime,
                                                         IModifyTime = Timelog.CurrentTime,
                                                         GeoState = FrmMain.FrmSetting.cmbLocation.Text,
-                                                        GeoLocation = FrmMain.FrmSetting.cmbLocation.Text.Trim() == "India" ? "India" : (LocationT.Length < 1 ? FrmMain.FrmSetting.cmbLocation.Text.Trim() : LocationT.Count() >= 1 ? LocationT[LocationT.Length - 1] : FrmMain.FrmSetting.cmbLocation.Text.Trim()),
+                                                        GeoLocation = FrmMain.FrmSetting.cmbLocation.Text.Trim() == "India" ? "India" : (Locations.Length < 1 ? FrmMain.FrmSetting.cmbLocation.Text.Trim() : Locations.Count() >= 1 ? Locations[Locations.Length - 1] : FrmMain.FrmSetting.cmbLocation.Text.Trim()),
                                                         GeoName = WebSite.NotApplicable,
                                                         LocationMatch = WebSite.NotApplicable,
                                                         ICalled = "0",
@@ -252,34 +245,34 @@ namespace Obsalin
                                                         NoOfEmp = WebSite.NotApplicable,
                                                         Phone = WebSite.NotApplicable,
                                                     };
-                                                    DELeadDt.Add(LeadDT1);
+                                                    Leads.Add(NewLead);
                                                     Application.DoEvents();
                                                     SaveCounter++;
                                                     AddLog($"Record No ={ProductNo} {TextValue}", "Thank you for Waiting Counter =" + SaveCounter.ToString(), true);
-                                                    Lead.Put(this.Name,"Heading:" + Heading + " Lead Obj Count =" + x, DELeadDt);
+                                                    Lead.Put(this.Name,"Heading:" + Heading + " Lead Obj Count =" + x, Leads);
                                                     SaveLimit = 0;
                                                 }
                                                 else
                                                 {
-                                                    string GeoLocation = FrmMain.FrmSetting.cmbLocation.Text.Trim() == "India" ? "India" : (LocationT.Length < 1 ? FrmMain.FrmSetting.cmbLocation.Text.Trim() : LocationT.Count() >= 1 ? LocationT[LocationT.Length - 1] : FrmMain.FrmSetting.cmbLocation.Text.Trim());
-                                                    for (int n = 0; n < Lead1.Count; n++)
+                                                    string GeoLocation = FrmMain.FrmSetting.cmbLocation.Text.Trim() == "India" ? "India" : (Locations.Length < 1 ? FrmMain.FrmSetting.cmbLocation.Text.Trim() : Locations.Count() >= 1 ? Locations[Locations.Length - 1] : FrmMain.FrmSetting.cmbLocation.Text.Trim());
+                                                    for (int n = 0; n < ExistingLeads.Count; n++)
                                                     {
-                                                        if ((LastQuery != Lead1[n].Keyword) && (FrmMain.FrmSetting.cmbLocation.Text.Trim() == "India" ? (!(Lead1[n].GeoLocation.ToLower().Contains(LocationT[LocationT.Length - 1].Trim().ToLower()) ? string.Format("{0} {1}", Lead1[n].GeoLocation, "India").Contains(GeoLocation.Trim() + " India") : Lead1[n].GeoState.Contains(FrmMain.FrmSetting.cmbLocation.Text.Trim()))) : !Lead1[n].GeoLocation.ToLower().Contains(LocationT[LocationT.Length - 1].Trim().ToLower())))
+                                                        if ((LastQuery != ExistingLeads[n].Keyword) && (FrmMain.FrmSetting.cmbLocation.Text.Trim() == "India" ? (!(ExistingLeads[n].GeoLocation.ToLower().Contains(Locations[Locations.Length - 1].Trim().ToLower()) ? string.Format("{0} {1}", ExistingLeads[n].GeoLocation, "India").Contains(GeoLocation.Trim() + " India") : ExistingLeads[n].GeoState.Contains(FrmMain.FrmSetting.cmbLocation.Text.Trim()))) : !ExistingLeads[n].GeoLocation.ToLower().Contains(Locations[Locations.Length - 1].Trim().ToLower())))
                                                         {
-                                                            GeoLocation = LocationT[LocationT.Length - 1];
-                                                            if (string.Format("{0} {1}", Lead1[n].GeoLocation, "India").Contains(GeoLocation.Trim() + " India"))
+                                                            GeoLocation = Locations[Locations.Length - 1];
+                                                            if (string.Format("{0} {1}", ExistingLeads[n].GeoLocation, "India").Contains(GeoLocation.Trim() + " India"))
                                                             {
-                                                                GeoLocation = Lead1[n].GeoLocation;
+                                                                GeoLocation = ExistingLeads[n].GeoLocation;
                                                             }
 
-                                                            Lead Lead = new Lead();
-                                                            Lead.Mapping(Lead1[n]);
-                                                            Lead.Keyword = LastQuery;
-                                                            Lead.GeoLocation = GeoLocation;
-                                                            Lead.RSNo = int.MinValue.ToString();
-                                                            Lead.ID = long.MinValue;
-                                                            DELeadDt.Add(Lead);
-                                                            Lead.Put(this.Name, "Keyword  = LastQuery and Custom Search", DELeadDt);
+                                                            Lead LeadCopy = new Lead();
+                                                            LeadCopy.Mapping(ExistingLeads[n]);
+                                                            LeadCopy.Keyword = LastQuery;
+                                                            LeadCopy.GeoLocation = GeoLocation;
+                                                            LeadCopy.RSNo = int.MinValue.ToString();
+                                                            LeadCopy.ID = long.MinValue;
+                                                            Leads.Add(LeadCopy);
+                                                            Lead.Put(this.Name, "Keyword  = LastQuery and Custom Search", Leads);
                                                         }
                                                     }
 
@@ -309,10 +302,10 @@ namespace Obsalin
                             { "Location", FrmMain.FrmSetting.cmbLocation.Text.Trim() },
                             { "Stop Count(For)", 0 },
                             { "Start Count(For)", 0 },
-                            { "Category", Cattt1[Cattt1.Length - 1] },
-                            { "Name", Nameeee.Length == 0 ? "" : Nameeee[Nameeee.Length - 1] },
-                            { "Stop Count(Name)", Nameeee.Length },
-                            { "Start Count(Name)", Nameeee.Length },
+                            { "Category", Categories[Categories.Length - 1] },
+                            { "Name", SearchNames.Length == 0 ? "" : SearchNames[SearchNames.Length - 1] },
+                            { "Stop Count(Name)", SearchNames.Length },
+                            { "Start Count(Name)", SearchNames.Length },
                             { "Stop Count(Total)", null },
                             { "Start Count(Total)", null },
                             { "Stop Count(Error)", null },
@@ -321,22 +314,22 @@ namespace Obsalin
                             { "Start Count(Empty)", null }
                         };
                         SettingHelper.Save(this.Name, SettingValue);
-                        Nameeee = Nameeee.RemoveAt(Nameeee.Length - 1);
-                        if (Nameeee.Length == 0)
+                        SearchNames = SearchNames.RemoveAt(SearchNames.Length - 1);
+                        if (SearchNames.Length == 0)
                         {
-                            LocationT = LocationT.RemoveAt(LocationT.Length - 1);
+                            Locations = Locations.RemoveAt(Locations.Length - 1);
                         }
 
-                        if (Nameeee.Length == 0)
+                        if (SearchNames.Length == 0)
                         {
-                            Nameeee = lastModuel.TitleDT.Split('|').Select((x) => x.ToString()).ToArray();
+                            SearchNames = websiteSetting.TitleDT.Split('|');
                         }
                         using (var repo = new Wbsetting_Repository())
                         {
                             var entity = await repo.RetrieveAsync(x => x.ProjectName == ConstantNames.Project && x.Website == this.Name);
                             var master = entity.First();
-                            master.TitleDT = string.Join("|", Nameeee);
-                            master.SLSNo = lastModuel.SLSNo;
+                            master.TitleDT = string.Join("|", SearchNames);
+                            master.SLSNo = websiteSetting.SLSNo;
                             await repo.UpdateAsync(master);
                         }
                     }
@@ -354,10 +347,10 @@ namespace Obsalin
                         AddLog("ERROR", ex.Message, false);
                         Hashtable SettingValue = new Hashtable() {
                             { "Location", FrmMain.FrmSetting.cmbLocation.Text.Trim() },
-                            { "Category", Cattt1[Cattt1.Length - 1] },
-                            { "Name", Nameeee.Length == 0 ? "" : Nameeee[Nameeee.Length - 1] },
-                            { "Stop Count(Name)", Nameeee.Length },
-                            { "Start Count(Name)", Nameeee.Length },
+                            { "Category", Categories[Categories.Length - 1] },
+                            { "Name", SearchNames.Length == 0 ? "" : SearchNames[SearchNames.Length - 1] },
+                            { "Stop Count(Name)", SearchNames.Length },
+                            { "Start Count(Name)", SearchNames.Length },
                             { "Stop Count(For)", 0 },
                             { "Start Count(For)", 0 },
                             { "Stop Count(Total)", null },
@@ -368,22 +361,22 @@ namespace Obsalin
                             { "Start Count(Empty)", null }
                         };
                         SettingHelper.Save(this.Name, SettingValue);
-                        Nameeee = Nameeee.RemoveAt(Nameeee.Length - 1);
-                        if (Nameeee.Length == 0)
+                        SearchNames = SearchNames.RemoveAt(SearchNames.Length - 1);
+                        if (SearchNames.Length == 0)
                         {
-                            LocationT = LocationT.RemoveAt(LocationT.Length - 1);
+                            Locations = Locations.RemoveAt(Locations.Length - 1);
                         }
 
-                        if (Nameeee.Length == 0)
+                        if (SearchNames.Length == 0)
                         {
-                            Nameeee = lastModuel.TitleDT.Split('|').Select((x) => x.ToString()).ToArray();
+                            SearchNames = websiteSetting.TitleDT.Split('|');
                         }
                         using (var repo = new Wbsetting_Repository())
                         {
                             var entity = await repo.RetrieveAsync(x => x.ProjectName == ConstantNames.Project && x.Website == this.Name);
                             var master = entity.First();
-                            master.TitleDT = string.Join("|", Nameeee);
-                            master.SLSNo = lastModuel.SLSNo;
+                            master.TitleDT = string.Join("|", SearchNames);
+                            master.SLSNo = websiteSetting.SLSNo;
                             await repo.UpdateAsync(master);
                         }
                     }
@@ -429,12 +422,12 @@ namespace Obsalin
         {
             comboBoxAdv1.Items.AddRange(Details.IndiaCat().ToArray());
             comboBoxAdv1.EditorControl.BackColor = Color.White;
-            var ComboSoucrce = new UIComboTreeView();
-            ComboSoucrce.Init(Details.IndiaCat(), 0);
+            var ComboSource = new UIComboTreeView();
+            ComboSource.Init(Details.IndiaCat(), 0);
             comboBoxAdv1.Items.Clear();
             comboBoxAdv1.EditorControl.BackColor = Color.White;
             uiComboTreeView1.RelatedComboControl = comboBoxAdv1;
-            uiComboTreeView1.bindingSource1 = ComboSoucrce;
+            uiComboTreeView1.bindingSource1 = ComboSource;
             this.Activated -= FromActivated;
         }
 

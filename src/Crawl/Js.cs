@@ -9,11 +9,6 @@ namespace SqlService
     /// <summary>Extension helpers of the crawl path.</summary>
     public static class Js
     {
-        public static int ToInt(this object value)
-        {
-            return Convert.ToInt32(value);
-        }
-
         /// <summary>Collapses runs of white space (new lines too) into one space and trims.</summary>
         public static string ReplaceSpace(this string text)
         {
