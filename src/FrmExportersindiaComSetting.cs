@@ -191,16 +191,16 @@ namespace Obsalin
 
                 if ((string.IsNullOrEmpty(PhoneFormat.Text) == false) && (string.IsNullOrEmpty(FilterPhoneInitial.Text) == false))
                 {
-                    string x = StringHelper.GetBetween(PhoneFormat.Text, "<!--", "-->");
+                    string countryCode = StringHelper.GetBetween(PhoneFormat.Text, "<!--", "-->");
                     if (string.IsNullOrEmpty(FilterPhoneInitial.Text) == false)
                     {
-                        string[] a = Extensions.Split(FilterPhoneInitial.Text, "\n", StringSplitOptions.None);
-                        List<string> b = new List<string>();
-                        foreach (var s in a)
+                        string[] initials = Extensions.Split(FilterPhoneInitial.Text, "\n", StringSplitOptions.None);
+                        List<string> parts = new List<string>();
+                        foreach (var initial in initials)
                         {
-                            b.Add(x + s + "]");
+                            parts.Add(countryCode + initial + "]");
                         }
-                        info = string.Join("", b);
+                        info = string.Join("", parts);
                     }
                     else
                         info = "";
