@@ -108,7 +108,7 @@ namespace Obsalin
                             for (; SearchNames.Length != 0;)
                             {
                                 string SearchName = SearchNames[SearchNames.Length - 1];
-                                LastQuery = $"{SearchNames[SearchNames.Length - 1]} {Locations[Locations.Length - 1]}";
+                                LastQuery = $"{SearchName} {Locations[Locations.Length - 1]}";
                                 AddLog($"Start {LastQuery} Start {x.ToString()}", "Debug", false);
                                 ServicePointManager.Expect100Continue = false;
                                 string geturl = $"https://exportersindia.com/name-location-respond.php?&cond={ModifySearchLocation.Replace(LastQuery.Trim())}&p={x}";
